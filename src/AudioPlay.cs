@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class AudioPlay : MonoBehaviour {
+	public void OnTriggerEnter(Collider Col) {
+		if(Col.CompareTag("TargetPush")) {
+			GetComponent<AudioSource>().PlayOneShot(sound);
+			y++;
+			// Each hit adds one to the shared static score that Triggrered checks against 2.
+			Triggrered.curScore++;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class DoorOpen : MonoBehaviour {
+	public static int curScore2;
+	public static int curScore3;
+	public void Update () {
+		test2 = curScore2;
+		test3 = curScore3;
+		StartCoroutine(coro());
+	}
+	public IEnumerator coro () {
+		while (curScore3 == 1) {
+			anim.Play(anim.clip.name);
+			print("Success2");
+			GetComponent<AudioSource>().PlayOneShot(sound);
+			// Clearing curScore3 makes the loop run once per door opening.
+			curScore3 = 0;
+			// Resets the hit count, so two more hits are needed to reopen.
+			Triggrered.curScore = 0;
+			curScore2 = 0;
+		}		
+		yield return null;
+	}
+	public void Main () {
+		anim = GetComponent<Animation>();
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class Triggrered : MonoBehaviour {
+	public static int curScore;
+	public void OnTriggerEnter(Collider Col) {
+		Debug.Log("Collision");
+		// The door opens only when the player enters with exactly two hits.
+		if(Col.CompareTag("Player") && curScore == 2) {
+			DoorOpen.curScore3 = 1;
+		}
+	}
+	public void Update () {	
+		test = curScore;
+	}
+}

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class AudioPlay : MonoBehaviour {
+	public AudioClip sound;
+	public int y;
 	public void OnTriggerEnter(Collider Col) {
 		if(Col.CompareTag("TargetPush")) {
 			GetComponent<AudioSource>().PlayOneShot(sound);

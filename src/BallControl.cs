@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class BallControl : MonoBehaviour {
+	public float rotationSpeed, jumpHeight;
+	public bool isFalling;
 	public BallControl() {
 		rotationSpeed = 100;
 		jumpHeight = 8;

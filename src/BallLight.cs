@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class BallLight : MonoBehaviour {
+	public Transform target;
+	public Vector3 pos;
 	public BallLight() {
 		pos = new Vector3(0, 0, 0);
 	}

@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class CamControl : MonoBehaviour {
+	public Transform target;
+	public float distance, lift, side, smoothness;
+	public Vector3 smooth;
 	public CamControl() {
 		distance = -10;
 		lift = 1.5f;

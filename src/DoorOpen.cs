@@ -3,6 +3,9 @@ using System.Collections;
 
 [System.Serializable]
 public partial class DoorOpen : MonoBehaviour {
+	public AudioClip sound;
+	public Animation anim;
+	public int test2, test3;
 	public static int curScore2;
 	public static int curScore3;
 	public void Update () {

@@ -3,6 +3,7 @@ using System.Collections;
 
 [System.Serializable]
 public partial class FinishLevel : MonoBehaviour {
+	public AudioClip sound;
 	public IEnumerator OnTriggerEnter(Collider Col) {
 		if(Col.CompareTag("Player")) {			
 			print("Success");

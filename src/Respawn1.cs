@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Respawn1 : MonoBehaviour {
+	public float maxFallDistance;
 	public Respawn1() {
 		maxFallDistance = -20;
 	}

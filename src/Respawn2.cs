@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Respawn2 : MonoBehaviour {
+	public float maxFallDistance;
 	public Respawn2() {
 		maxFallDistance = -10;
 	}

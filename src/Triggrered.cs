@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Triggrered : MonoBehaviour {
+	public int test;
 	public static int curScore;
 	public void OnTriggerEnter(Collider Col) {
 		Debug.Log("Collision");

@@ -26,7 +26,7 @@ public partial class DoorOpen : MonoBehaviour {
 		}		
 		yield return null;
 	}
-	public void Main () {
+	public void Awake () {
 		anim = GetComponent<Animation>();
 	}
 }

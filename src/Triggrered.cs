@@ -8,7 +8,7 @@ public partial class Triggrered : MonoBehaviour {
 		Debug.Log("Collision");
 		// The door opens only when the player enters with exactly two hits.
 		if(Col.CompareTag("Player") && curScore == 2) {
-			DoorOpen.curScore3 = 1;
+			DoorOpen.openRequest = 1;
 		}
 	}
 	public void Update () {	
